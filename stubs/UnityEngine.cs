@@ -28,7 +28,7 @@ namespace UnityEngine
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public static float Distance(Vector3 a, Vector3 b) => (float)Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
-		public override string ToString() => string.Format("({0:0.##}, {1:0.##}, {2:0.##})", x, y, z);
+		public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", x, y, z);
 	}
 
 	public struct Vector2
@@ -48,7 +48,7 @@ namespace UnityEngine
 	{
 		public float r, g, b, a;
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public override string ToString() => string.Format("RGBA({0:0.###}, {1:0.###}, {2:0.###}, {3:0.###})", r, g, b, a);
+		public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "RGBA({0:0.###}, {1:0.###}, {2:0.###}, {3:0.###})", r, g, b, a);
 	}
 
 	public static class Random
@@ -495,15 +495,26 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Behaviours() => Active().SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled);
 
+		// As in Unity, a script's exception is printed and the frame goes on.
+		static void Error(Exception e, string where) => Print("error " + e.GetType().Name + ": " + e.Message + " in " + where);
+
 		internal static void Resume(Routine routine)
 		{
-			if (routine.owner.destroyed || !routine.steps.MoveNext()) return;
+			try
+			{
+				if (routine.owner.destroyed || !routine.steps.MoveNext()) return;
+			}
+			catch (Exception e)
+			{
+				Error(e, routine.owner.GetType().Name + " coroutine");
+				return;
+			}
 			routine.wakeAt = routine.steps.Current is WaitForSeconds wait ? Time.time + wait.seconds : Time.time + 0.001f;
 			routines.Add(routine);
 		}
 
 		/// <summary>Calls the named method (private too, in base classes too) if the behaviour has one
-		/// with 0 or 1 parameter; tells whether it had.</summary>
+		/// with 0 or 1 parameter; tells whether it had. An exception is printed, as Unity logs it.</summary>
 		internal static bool Call(MonoBehaviour behaviour, string name, object value)
 		{
 			Type type = behaviour.GetType();
@@ -518,7 +529,14 @@ namespace UnityEngine
 			}
 			if (method == null) return false;
 			object[] args = method.GetParameters().Length == 1 ? new[] { value } : null;
-			method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, args, null);
+			try
+			{
+				method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, args, null);
+			}
+			catch (Exception e)
+			{
+				Error(e, type.Name + "." + name);
+			}
 			return true;
 		}
 
