@@ -80,19 +80,48 @@ public class TsAdsManager : MonoBehaviour {
 
     void Start()
     {
+#if UNITY_ANDROID
+		AMBannerLoc = PSBannerID;
+		AMInterstitialLoc = PSInterstitialID;
+#elif UNITY_IPHONE
+		AMBannerLoc = APBannerID;
+		AMInterstitialLoc = APInterstitialID;
+#endif
+		AndroidUnityIDLoc = PSUnityID;
+		IOSUnityIDLoc = APUnityID;
+		AppleUrlLoc = AppleURL;
+		BannerPosLoc = BannerPosition.ToString();
+		GooglePackageLoc = GooglePackage;
+		AccountNameLoc = GameAccount.ToString();
+		GameGenreLoc = GameGenre.ToString();
+		BannerTestLoc = IOSBannerTest;
+
+		// The banner is made on the first entry only and stays across scene loads.
+		if (!FirstTimeFlag) {
+			FirstTimeFlag = true;
+			InitializeAdmobBanner();
+		}
+		InitializeAdmobInterstitial();
     }
 
 	static void InitializeAdmobBanner()
 
     {
+		banner = new BannerView(AMBannerLoc, AdSize.Banner, (AdPosition)Enum.Parse(typeof(AdPosition), BannerPosLoc));
+		banner.LoadAd(createAdRequest());
     }
 
 	public static void InitializeAdmobInterstitial()
 	{
+		interstitial = new InterstitialAd(AMInterstitialLoc);
+		interstitial.LoadAd(createAdRequest());
 	}
 
     public static void ShowAdmobInterstitial()
     {
+		if (interstitial.IsLoaded()) {
+			interstitial.Show();
+		}
 	}
 
 
@@ -122,7 +151,7 @@ public class TsAdsManager : MonoBehaviour {
 
 	{
 
-
+		banner.Show();
 
 	}
 
@@ -212,6 +241,11 @@ public class TsAdsManager : MonoBehaviour {
 	public static void RateUs()
 
 	{
+#if UNITY_ANDROID
+		Application.OpenURL("market://details?id=" + GooglePackageLoc);
+#elif UNITY_IPHONE
+		Application.OpenURL(AppleUrlLoc);
+#endif
 	}
 
 
@@ -223,5 +257,10 @@ public class TsAdsManager : MonoBehaviour {
 	public static void LoadMoreFun()
 
 	{
+#if UNITY_ANDROID
+		Application.OpenURL("market://search?q=pub:" + AccountNameLoc);
+#elif UNITY_IPHONE
+		Application.OpenURL("itms-apps://itunes.com/apps/" + AccountNameLoc);
+#endif
 	}
 }

@@ -28,6 +28,8 @@ public abstract class GameTest : IDisposable
 		Engine.Load(0);
 	}
 
+	protected string Printed => output.ToString();
+
 	protected string Run(params string[] commands)
 	{
 		int start = output.GetStringBuilder().Length;
