@@ -87,7 +87,7 @@ public static class Program
 		SpriteRenderer renderer = target.GetComponent<SpriteRenderer>();
 		if (renderer != null) text += " colour " + renderer.color;
 		tk2dButton button = target.GetComponent<tk2dButton>();
-		if (button != null) text += " button " + (button.enabled ? "on " : "off ") + button.ActionUp;
+		if (button != null) text += " button " + (button.enabled ? "on " : "off ") + (button.ActionUp == "" ? button.ActionDown : button.ActionUp);
 		return text;
 	}
 }
