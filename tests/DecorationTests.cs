@@ -125,8 +125,9 @@ public class DecorationTests : GameTest
 		Run("tap DecoBtn1", "tap DecoBtn2", "tap DecoBtn3", "tap DecoBtn4", "tap DecoBtn5", "wait 0.1");
 		Assert.DoesNotContain("EatSound", Run("tap Bg 0.1 0.5"));
 
-		string prompt = Run("tap Next", "wait 7");
-		Assert.Contains("sound FinalSound", prompt);
+		Assert.Contains("sound FinalSound", Run("tap Next", "wait 3.5"));
+		Assert.Equal(1f, Find("Eat").transform.localScale.x, 3);
+		Run("wait 3.5");
 		Assert.Equal(0f, Find("Eat").transform.localScale.x, 3);
 		AssertAt(3.68f, 2.18f, "HomeBtn");
 		AssertAt(3.68f, 0.69f, "ReplayBtn");

@@ -23,16 +23,18 @@ public class StepTests : GameTest
 	}
 
 	[Theory]
-	[InlineData(SystemLanguage.German, "text-gmn")]
-	[InlineData(SystemLanguage.Chinese, "text-ch")]
-	[InlineData(SystemLanguage.Indonesian, "text-ind")]
-	[InlineData(SystemLanguage.Thai, "text-thi")]
-	[InlineData(SystemLanguage.English, "text-ch")]
-	public void TheGrindingDialogFollowsTheLanguage(SystemLanguage language, string sprite)
+	[InlineData(SystemLanguage.German, "gmn")]
+	[InlineData(SystemLanguage.Chinese, "ch")]
+	[InlineData(SystemLanguage.Indonesian, "ind")]
+	[InlineData(SystemLanguage.Thai, "thi")]
+	[InlineData(SystemLanguage.English, "ch")]
+	public void TheGrindingDialogAndTheEatPromptFollowTheLanguage(SystemLanguage language, string suffix)
 	{
 		Application.systemLanguage = language;
 		Enter(1);
-		Assert.Equal(sprite, Get<tk2dSprite>("Dialog").CurrentSpriteName);
+		Assert.Equal("text-" + suffix, Get<tk2dSprite>("Dialog").CurrentSpriteName);
+		Enter(5);
+		Assert.Equal("TapToEat-" + suffix, Get<tk2dSprite>("TapToEat").CurrentSpriteName);
 	}
 
 	[Fact]
