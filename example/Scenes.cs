@@ -137,7 +137,7 @@ public static class Scenes
 		GameObject scene = Obj("GrandingScene", 0f, 0f);
 		GrandingScene grinding = scene.AddComponent<GrandingScene>();
 		grinding.Character = Sprite("Character", -9f, -1f);
-		grinding.Character.AddComponent<tk2dSpriteAnimator>().DefaultClip = new tk2dSpriteAnimationClip { name = "Talk", length = 2f };
+		grinding.Character.AddComponent<tk2dSpriteAnimator>().DefaultClip = new tk2dSpriteAnimationClip { length = 2f };
 		grinding.Dialog = Sprite("Dialog", 8f, 1.5f);
 		grinding.Mixer = Sprite("Mixer", 0f, 0.21f);
 		grinding.Packet = Sprite("Packet", 9f, 2f);
@@ -146,7 +146,7 @@ public static class Scenes
 		grinding.Powder = Sprite("Powder", 0f, -0.5f);
 		grinding.Powder.transform.localScale = Vector3.zero;
 		grinding.Clock = Sprite("Clock", -3f, 6f);
-		grinding.Clock.AddComponent<tk2dSpriteAnimator>().DefaultClip = new tk2dSpriteAnimationClip { name = "Tick", loop = true };
+		grinding.Clock.AddComponent<tk2dSpriteAnimator>().DefaultClip = new tk2dSpriteAnimationClip { loop = true };
 		grinding.ClockNeedle = Sprite("ClockNeedle", 0f, 0f, grinding.Clock);
 		grinding.Par1 = Particles("Par1", 1.5f, 1.2f);
 		grinding.Par2 = Particles("Par2", 1.6f, 1.2f);

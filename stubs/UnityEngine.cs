@@ -21,7 +21,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) : this(x, y, 0f) { }
 		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 one => new Vector3(1, 1, 1);
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -65,7 +64,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time => Engine.frameCount / 60f;
-		public static float deltaTime => 1f / 60f;
 	}
 
 	public enum SystemLanguage { English, Chinese, German, Indonesian, Thai }
@@ -157,7 +155,6 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		public Transform transform { get; }
 		public bool activeSelf { get; private set; } = true;
-		internal bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
 		/// <summary>A new object stands at the root of the loaded scene.</summary>
 		public GameObject(string name)
@@ -325,18 +322,12 @@ namespace UnityEngine
 		public void Stop() => playing = false;
 	}
 
+	/// <summary>Particles are not drawn: starting them prints a line.</summary>
 	[RequireComponent(typeof(Renderer))]
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-
-		public void Play()
-		{
-			isPlaying = true;
-			Engine.Print("particles " + name);
-		}
-
-		public void Stop() => isPlaying = false;
+		public void Play() => Engine.Print("particles " + name);
+		public void Stop() { }
 	}
 
 	/// <summary>

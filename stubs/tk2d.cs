@@ -56,7 +56,6 @@ public class tk2dCamera : MonoBehaviour
 
 public class tk2dSpriteAnimationClip
 {
-	public string name;
 	public float length = 1f;
 	public bool loop;
 }
