@@ -419,7 +419,7 @@ namespace UnityEngine
 			}
 			foreach (Routine routine in routines.ToList())
 			{
-				if (routines.Contains(routine) && Time.time + 0.0001f >= routine.wakeAt)
+				if (Time.time + 0.0001f >= routine.wakeAt)
 				{
 					routines.Remove(routine);
 					Resume(routine);
