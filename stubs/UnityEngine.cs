@@ -345,7 +345,7 @@ namespace UnityEngine
 
 		/// <summary>The build order: each scene's name and the code that builds its objects.</summary>
 		public static readonly List<KeyValuePair<string, Action>> Levels = new List<KeyValuePair<string, Action>>();
-		public static string PrefsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "unity3d", "PlayerPrefs.txt");
+		public static string PrefsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "unity3d", "PlayerPrefs.txt");
 		public static int loadedLevel { get; private set; }
 		internal static int frameCount;
 		internal static int pendingLevel = -1;
