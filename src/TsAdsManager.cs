@@ -3,6 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using GoogleMobileAds.Api;
+using UnityEngine.Advertisements;
+using ChartboostSDK;
 /// <summary> 
 /// Handles all the advertisement related stuff (UnityAds and AdMob Banner and Interstitial)
 /// </summary>
@@ -100,6 +102,8 @@ public class TsAdsManager : MonoBehaviour {
 		if (!FirstTimeFlag) {
 			FirstTimeFlag = true;
 			InitializeAdmobBanner();
+			InitializeUnityAds();
+			InitializeChartboost();
 		}
 		InitializeAdmobInterstitial();
     }
@@ -181,6 +185,11 @@ public class TsAdsManager : MonoBehaviour {
 	public void InitializeUnityAds()
 
 	{
+#if UNITY_ANDROID
+		Advertisement.Initialize(AndroidUnityIDLoc);
+#elif UNITY_IPHONE
+		Advertisement.Initialize(IOSUnityIDLoc);
+#endif
 	}
 
 
@@ -192,6 +201,9 @@ public class TsAdsManager : MonoBehaviour {
 	public static void ShowUnityAd()
 
 	{
+		if (Advertisement.IsReady()) {
+			Advertisement.Show();
+		}
 	}
 
 
@@ -214,7 +226,7 @@ public class TsAdsManager : MonoBehaviour {
 	void InitializeChartboost()
 
 	{
-
+		Chartboost.cacheInterstitial(CBLocation.Default);
 	}
 
 
@@ -224,7 +236,10 @@ public class TsAdsManager : MonoBehaviour {
 	public static void ShowChartboost()
 
 	{
-
+		if (Chartboost.hasInterstitial(CBLocation.Default)) {
+			Chartboost.showInterstitial(CBLocation.Default);
+		}
+		Chartboost.cacheInterstitial(CBLocation.Default);
 	}
 
 

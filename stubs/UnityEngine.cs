@@ -357,7 +357,8 @@ namespace UnityEngine
 
 		public static void Print(string line) => Console.WriteLine(line);
 
-		/// <summary>Empties the scene and the clock; the build order and the prefs file stay.</summary>
+		/// <summary>Empties the scene, the clock and the ad SDKs, as a new run does; the build order and
+		/// the prefs file stay.</summary>
 		public static void Reset()
 		{
 			Unload();
@@ -366,6 +367,8 @@ namespace UnityEngine
 			pendingDestroy.Clear();
 			pressed = null;
 			Input.held.Clear();
+			Advertisements.Advertisement.gameId = null;
+			ChartboostSDK.Chartboost.cached.Clear();
 		}
 
 		/// <summary>Replaces the scene with level <paramref name="level"/> of the build order.</summary>

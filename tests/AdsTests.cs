@@ -29,6 +29,8 @@ public class AdsTests : GameTest
 		Assert.EndsWith("ad banner hidden android-banner-id (child-directed)\n", Printed);
 		TsAdsManager.VisibleAdmob();
 		Assert.EndsWith("ad banner shown android-banner-id (child-directed)\n", Printed);
+		TsAdsManager.ShowUnityAd();
+		Assert.EndsWith("ad unity shown android-unity-id\n", Printed);
 	}
 
 	[Fact]

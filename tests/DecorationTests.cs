@@ -127,7 +127,7 @@ public class DecorationTests : GameTest
 
 		Assert.Contains("sound FinalSound", Run("tap Next", "wait 3.5"));
 		Assert.Equal(1f, Find("Eat").transform.localScale.x, 3);
-		Run("wait 3.5");
+		Assert.Contains("ad chartboost interstitial shown Default", Run("wait 3.5"));
 		Assert.Equal(0f, Find("Eat").transform.localScale.x, 3);
 		AssertAt(3.68f, 2.18f, "HomeBtn");
 		AssertAt(3.68f, 0.69f, "ReplayBtn");
