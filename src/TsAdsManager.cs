@@ -98,7 +98,8 @@ public class TsAdsManager : MonoBehaviour {
 		GameGenreLoc = GameGenre.ToString();
 		BannerTestLoc = IOSBannerTest;
 
-		// The banner is made on the first entry only and stays across scene loads.
+		// The banner, Unity Ads and Chartboost are set up on the first entry only; the banner stays
+		// across scene loads.
 		if (!FirstTimeFlag) {
 			FirstTimeFlag = true;
 			InitializeAdmobBanner();
