@@ -528,7 +528,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d1st",
 				"oncompletetarget", gameObject
 			));
@@ -576,7 +576,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d2st",
 				"oncompletetarget", gameObject
 			));
@@ -615,7 +615,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d3st",
 				"oncompletetarget", gameObject
 			));
@@ -654,7 +654,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d4st",
 				"oncompletetarget", gameObject
 			));
@@ -693,7 +693,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d5st",
 				"oncompletetarget", gameObject
 			));
@@ -732,7 +732,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d6st",
 				"oncompletetarget", gameObject
 			));
@@ -771,7 +771,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d7st",
 				"oncompletetarget", gameObject
 			));
@@ -810,7 +810,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d8st",
 				"oncompletetarget", gameObject
 			));
@@ -849,7 +849,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "d9st",
 				"oncompletetarget", gameObject
 			));
@@ -892,8 +892,8 @@ public class Decoration : MonoBehaviour
 			Debug.Log ("1 Cream Hai");
 			GameManager.Instance.C1_V1 = -0.818f;
 			GameManager.Instance.C1_V2 = 0.196f;
-			GameManager.Instance.C1_V1 = 0.591f;
-			GameManager.Instance.C1_V1 = 1.061f;
+			GameManager.Instance.C1_V3 = 0.591f;
+			GameManager.Instance.C1_V4 = 1.061f;
 		}
 		if (GameObject.Find ("Cone").transform.childCount == 2) {
 			Debug.Log ("2 Cream Hai");
@@ -911,21 +911,21 @@ public class Decoration : MonoBehaviour
 		iTween.MoveTo (GameObject.Find ("DialogBox1"), iTween.Hash (
 					"x", -6.55f,
 					"y", (0.5275519f),
-					"tiem", 0.5f,
+					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
 		));
 		iTween.MoveTo (GameObject.Find ("DialogBox11"), iTween.Hash (
 					"x", 7.21f,
 					"y", (0.5275519f),
-					"tiem", 0.5f,
+					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
 		));
 		iTween.MoveTo (GameObject.Find ("DialogBox2"), iTween.Hash (
 					"x", -3.543615f,
 					"y", (0.5275519f),
-					"tiem", 0.5f,
+					"time", 0.5f,
 					"islocal", true,
 					"delay", 1f,
 					"easetype", iTween.EaseType.linear
@@ -933,7 +933,7 @@ public class Decoration : MonoBehaviour
 		iTween.MoveTo (GameObject.Find ("DialogBox22"), iTween.Hash (
 					"x", 3.57f,
 					"y", 0.5275519f,
-					"tiem", 0.5f,
+					"time", 0.5f,
 					"islocal", true,
 					"delay", 1f,
 					"easetype", iTween.EaseType.linear
@@ -1144,7 +1144,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1209,7 +1209,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1265,7 +1265,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1321,7 +1321,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1377,7 +1377,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1433,7 +1433,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1489,7 +1489,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1545,7 +1545,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1601,7 +1601,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "b1st",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
@@ -1732,7 +1732,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -1788,7 +1788,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -1844,7 +1844,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -1900,7 +1900,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -1956,7 +1956,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -2012,7 +2012,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -2068,7 +2068,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -2124,7 +2124,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -2180,7 +2180,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.5f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "c1st",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
@@ -2301,7 +2301,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2361,7 +2361,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2418,7 +2418,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2475,7 +2475,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2532,7 +2532,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2589,7 +2589,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2646,7 +2646,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2703,7 +2703,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2760,7 +2760,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "g1st",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
@@ -2898,7 +2898,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -2959,7 +2959,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3016,7 +3016,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3073,7 +3073,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3130,7 +3130,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3187,7 +3187,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3244,7 +3244,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3301,7 +3301,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3358,7 +3358,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "h1st",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
@@ -3495,7 +3495,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3551,7 +3551,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3607,7 +3607,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3663,7 +3663,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3719,7 +3719,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3775,7 +3775,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3831,7 +3831,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3887,7 +3887,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -3943,7 +3943,7 @@ public class Decoration : MonoBehaviour
 					"y", 0.7f,
 					"time", 0.5f,
 					"delay", 0.5f,
-					"easetye", iTween.EaseType.linear,
+					"easetype", iTween.EaseType.linear,
 					"oncomplete", "s1st",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
@@ -4056,7 +4056,7 @@ public class Decoration : MonoBehaviour
 		iTween.MoveTo (GameObject.Find ("DialogBox2"), iTween.Hash (
 					"x", -6.55f,
 					"y", (0.5275519f),
-					"tiem", 0.5f,
+					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
 		));
@@ -4064,7 +4064,7 @@ public class Decoration : MonoBehaviour
 		iTween.MoveTo (GameObject.Find ("DialogBox22"), iTween.Hash (
 					"x", 7.21f,
 					"y", (0.5275519f),
-					"tiem", 0.5f,
+					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
 					"oncomplete", "eatText",
