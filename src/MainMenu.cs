@@ -71,10 +71,10 @@ public class MainMenu : MonoBehaviour {
         Truck.GetComponent<tk2dSprite>().SortingOrder = 3;
         // Runs alongside the 2 s scale below, and only the scale's oncomplete continues the chain.
         iTween.MoveTo(Truck, iTween.Hash("y", -1.45f, "easeType", iTween.EaseType.linear, "time", 2.0f, "oncomplete", "", "oncompletetarget", gameObject));
-        iTween.ScaleTo(Truck, iTween.Hash("scale", new Vector3(1.5f, 1.5f, 0.0f), "easeType", iTween.EaseType.linear, "time", 2.0f, "oncomplete", "ShowTrickSideView", "oncompletetarget", gameObject));
+        iTween.ScaleTo(Truck, iTween.Hash("scale", new Vector3(1.5f, 1.5f, 0.0f), "easeType", iTween.EaseType.linear, "time", 2.0f, "oncomplete", "ShowTruckSideView", "oncompletetarget", gameObject));
     }
 
-    void ShowTrickSideView() {
+    void ShowTruckSideView() {
         Truck.GetComponent<tk2dSprite>().SetSprite(Truck.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Ice cream truck"));
         iTween.MoveTo(Truck, iTween.Hash("x", 9.0f, "easeType", iTween.EaseType.linear, "time", 2.0f, "oncomplete", "MoveShutterDown", "oncompletetarget", gameObject));
     }
