@@ -13,9 +13,9 @@ public class Colr : MonoBehaviour {
 		// rColor is still 0 here, so the dot starts black at alpha 100/255, about 0.39.
 		GameObject.Find ("Dot").GetComponent<SpriteRenderer> ().color = new Color (rColor, rColor, rColor, 100f / 255f);
 
-		StartCoroutine (clr ());
+		StartCoroutine (CycleColor ());
 
-		StartCoroutine (D ());
+		StartCoroutine (FadeDot ());
 	}
 
 
@@ -35,12 +35,12 @@ public class Colr : MonoBehaviour {
 	/// <summary>
 	/// Picks a new colour about every 1.5 s, then restarts itself rather than looping.
 	/// </summary>
-	IEnumerator clr ()
+	IEnumerator CycleColor ()
 	{
 		yield return new WaitForSeconds (0.5f);
 		colorFunction ();
 		yield return new WaitForSeconds (1f);
-		StartCoroutine (clr ());
+		StartCoroutine (CycleColor ());
 	}
 
 
@@ -48,7 +48,7 @@ public class Colr : MonoBehaviour {
 	/// Alpha falls 0.008 per step until below 0.3, then rises 0.0008 per step past 0.5, and
 	/// repeats. Each step waits at least one frame.
 	/// </summary>
-	IEnumerator D (){
+	IEnumerator FadeDot (){
 		yield return new WaitForSeconds (1);
 
 		while(GameObject.Find("Dot").GetComponent<SpriteRenderer>().color.a >= 0.3f)
@@ -67,7 +67,7 @@ public class Colr : MonoBehaviour {
 		}
 
 
-		StartCoroutine (D ());
+		StartCoroutine (FadeDot ());
 	}
 	
 
