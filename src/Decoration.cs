@@ -128,9 +128,9 @@ public class Decoration : MonoBehaviour
 		if (GameManager.Instance.iceCream_Select > 4) {
 			GameManager.Instance.iceCream_Select = 1;
 		}
-		// Starts the squash before the scoop moves. The MoveTo below calls firstS again on
+		// Starts the squash before the scoop moves. The MoveTo below calls creamSquash again on
 		// landing, so the squash-and-settle plays at both ends of the drop.
-		firstS ();
+		creamSquash ();
 		// Parenting to Cone makes Cone's childCount the scoop count that all decoration placement
 		// reads. A re-dropped scoop is already a child, so through this path the count never goes
 		// above 4.
@@ -147,7 +147,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -158,7 +158,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -169,7 +169,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -180,7 +180,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -203,18 +203,18 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Squash: scale to (1.1, 0.8159615) in 0.05 s, then first1S springs it back. It reads
+	/// Squash: scale to (1.1, 0.8159615) in 0.05 s, then creamSettle springs it back. It reads
 	/// iceCream_Select when it runs, not when it was queued. So a landing callback that fires after
 	/// another scoop tap squashes the newer scoop, not the one that landed.
 	/// </summary>
-	void firstS ()
+	void creamSquash ()
 	{
 		iTween.ScaleTo (GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select), iTween.Hash (
 			"x", 1.1f,
 			"y", (0.8159615f),
 			"time", 0.05f,
 			"easetype", iTween.EaseType.linear,
-			"oncomplete", "first1S",
+			"oncomplete", "creamSettle",
 				"oncompletetarget", gameObject
 		));
 	
@@ -224,7 +224,7 @@ public class Decoration : MonoBehaviour
 	/// Springs the scoop back to scale (1, 1) over 0.5 s. easeOutElastic overshoots past 1 before
 	/// settling.
 	/// </summary>
-	void first1S ()
+	void creamSettle ()
 	{
 		iTween.ScaleTo (GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select), iTween.Hash (
 			"x", 1f,
@@ -243,7 +243,7 @@ public class Decoration : MonoBehaviour
 		if (GameManager.Instance.iceCream_Select > 4) {
 			GameManager.Instance.iceCream_Select = 1;
 		}
-		firstS ();
+		creamSquash ();
 		GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).transform.parent = GameObject.Find ("Cone").transform;
 		GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cream2")
@@ -255,7 +255,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -266,7 +266,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -277,7 +277,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -288,7 +288,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -306,7 +306,7 @@ public class Decoration : MonoBehaviour
 		if (GameManager.Instance.iceCream_Select > 4) {
 			GameManager.Instance.iceCream_Select = 1;
 		}
-		firstS ();
+		creamSquash ();
 		GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).transform.parent = GameObject.Find ("Cone").transform;
 		GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cream1")
@@ -318,7 +318,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -329,7 +329,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -340,7 +340,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -351,7 +351,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -368,7 +368,7 @@ public class Decoration : MonoBehaviour
 		if (GameManager.Instance.iceCream_Select > 4) {
 			GameManager.Instance.iceCream_Select = 1;
 		}
-		firstS ();
+		creamSquash ();
 		GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).transform.parent = GameObject.Find ("Cone").transform;
 		GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select).GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cream4")
@@ -380,7 +380,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -391,7 +391,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -402,7 +402,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -413,7 +413,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "firstS",
+					"oncomplete", "creamSquash",
 				"oncompletetarget", gameObject
 			));
 		}
@@ -428,13 +428,13 @@ public class Decoration : MonoBehaviour
 	void upB ()
 	{
 		// upB is the single scroll lock shared by this pair and the Up22/Down22 pair. Closing it
-		// here blocks every scroll until upBtnfalse reopens it.
+		// here blocks every scroll until upBDone reopens it.
 		if (GameManager.Instance.upB) {
 			iTween.MoveTo (GameObject.Find ("Con"), iTween.Hash (
 						"y", GameObject.Find ("Con").transform.position.y + 1.0f,
 						"time", 0.5f,
 						"easetype", iTween.EaseType.easeOutElastic,
-						"oncomplete", "upBtnfalse",
+						"oncomplete", "upBDone",
 						"oncompletetarget", gameObject
 			));
 			// After one step up there is room to come back, so Down is enabled at once rather than
@@ -450,7 +450,7 @@ public class Decoration : MonoBehaviour
 	/// Completion of an up-scroll. Reopens the scroll lock and, at the top limit, disables and dims
 	/// Up.
 	/// </summary>
-	void upBtnfalse ()
+	void upBDone ()
 	{
 		GameManager.Instance.upB = true;
 		// The top limit is world y 6 for Con. For example, landing at 6.0 greys Up out; landing at
@@ -476,7 +476,7 @@ public class Decoration : MonoBehaviour
 						"y", GameObject.Find ("Con").transform.position.y - 1.0f,
 						"time", 0.5f,
 						"easetype", iTween.EaseType.easeOutElastic,
-						"oncomplete", "downBtnfalse",
+						"oncomplete", "downBDone",
 						"oncompletetarget", gameObject
 			));
 			GameObject.Find ("Up").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
@@ -490,7 +490,7 @@ public class Decoration : MonoBehaviour
 	/// Completion of a down-scroll. Reopens the lock and, at the bottom limit, disables and dims
 	/// Down.
 	/// </summary>
-	void downBtnfalse ()
+	void downBDone ()
 	{
 		GameManager.Instance.upB = true;
 		// The bottom limit is world y 1. For example, from 2 one Down tap lands on 1 and greys
@@ -506,7 +506,7 @@ public class Decoration : MonoBehaviour
 
 	/// <summary>
 	/// Cone handler. ice_cone is set on every tap, even one the clr1 lock drops. A copy of Cone1Btn
-	/// grows and flies to Cone; when its scale tween ends, d1st swaps the Cone sprite and removes
+	/// grows and flies to Cone; when its scale tween ends, cone1Done swaps the Cone sprite and removes
 	/// the copy.
 	/// </summary>
 	void cone1B ()
@@ -522,14 +522,14 @@ public class Decoration : MonoBehaviour
 			// space.
 			cone1.transform.parent = GameObject.Find ("Decoration").transform;
 			// The completion callback sits on the scale tween. That tween ends after its 0.5 s
-			// delay plus 0.5 s run, so d1st fires 1 s after the tap.
+			// delay plus 0.5 s run, so cone1Done fires 1 s after the tap.
 			iTween.ScaleTo (cone1, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d1st",
+					"oncomplete", "cone1Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -538,7 +538,7 @@ public class Decoration : MonoBehaviour
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
 			));
-			// Locks cones, glasses and hats until d1st runs.
+			// Locks cones, glasses and hats until cone1Done runs.
 			clr1 = false;
 		}
 	}
@@ -548,7 +548,7 @@ public class Decoration : MonoBehaviour
 	/// Reopens the lock, shows the chosen cone on Cone and removes the flying copy held in cone1.
 	/// Setting cone1's target before clearing it here relies on only one copy existing at a time.
 	/// </summary>
-	void d1st ()
+	void cone1Done ()
 	{
 		clr1 = true;
 		// Button-to-sprite pairs do not follow the numbering: 1→cone1, 2→cone8, 3→cone2, 4→cone5,
@@ -561,7 +561,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone2Btn. d2st completes it with sprite "cone8".
+	/// Same as cone1B for Cone2Btn. cone2Done completes it with sprite "cone8".
 	/// </summary>
 	void cone2B ()
 	{
@@ -577,7 +577,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d2st",
+					"oncomplete", "cone2Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -590,7 +590,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d2st ()
+	void cone2Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -600,7 +600,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone3Btn. d3st completes it with sprite "cone2".
+	/// Same as cone1B for Cone3Btn. cone3Done completes it with sprite "cone2".
 	/// </summary>
 	void cone3B ()
 	{
@@ -616,7 +616,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d3st",
+					"oncomplete", "cone3Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -629,7 +629,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d3st ()
+	void cone3Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -639,7 +639,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone4Btn. d4st completes it with sprite "cone5".
+	/// Same as cone1B for Cone4Btn. cone4Done completes it with sprite "cone5".
 	/// </summary>
 	void cone4B ()
 	{
@@ -655,7 +655,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d4st",
+					"oncomplete", "cone4Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -668,7 +668,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d4st ()
+	void cone4Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -678,7 +678,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone5Btn. d5st completes it with sprite "cone9".
+	/// Same as cone1B for Cone5Btn. cone5Done completes it with sprite "cone9".
 	/// </summary>
 	void cone5B ()
 	{
@@ -694,7 +694,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d5st",
+					"oncomplete", "cone5Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -707,7 +707,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d5st ()
+	void cone5Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -717,7 +717,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone6Btn. d6st completes it with sprite "cone6".
+	/// Same as cone1B for Cone6Btn. cone6Done completes it with sprite "cone6".
 	/// </summary>
 	void cone6B ()
 	{
@@ -733,7 +733,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d6st",
+					"oncomplete", "cone6Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -746,7 +746,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d6st ()
+	void cone6Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -756,7 +756,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone7Btn. d7st completes it with sprite "cone7".
+	/// Same as cone1B for Cone7Btn. cone7Done completes it with sprite "cone7".
 	/// </summary>
 	void cone7B ()
 	{
@@ -772,7 +772,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d7st",
+					"oncomplete", "cone7Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -785,7 +785,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d7st ()
+	void cone7Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -795,7 +795,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone8Btn. d8st completes it with sprite "cone3".
+	/// Same as cone1B for Cone8Btn. cone8Done completes it with sprite "cone3".
 	/// </summary>
 	void cone8B ()
 	{
@@ -811,7 +811,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d8st",
+					"oncomplete", "cone8Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -824,7 +824,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d8st ()
+	void cone8Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -834,7 +834,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same as cone1B for Cone9Btn. d9st completes it with sprite "cone4".
+	/// Same as cone1B for Cone9Btn. cone9Done completes it with sprite "cone4".
 	/// </summary>
 	void cone9B ()
 	{
@@ -850,7 +850,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "d9st",
+					"oncomplete", "cone9Done",
 				"oncompletetarget", gameObject
 			));
 			iTween.MoveTo (cone1, iTween.Hash (
@@ -863,7 +863,7 @@ public class Decoration : MonoBehaviour
 		}
 	}
 
-	void d9st ()
+	void cone9Done ()
 	{
 		clr1 = true;
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
@@ -1056,7 +1056,7 @@ public class Decoration : MonoBehaviour
 						"y", GameObject.Find (nam).transform.position.y + 1.0f,
 						"time", 0.5f,
 						"easetype", iTween.EaseType.easeOutElastic,
-						"oncomplete", "up2Btnfalse",
+						"oncomplete", "up2BDone",
 						"oncompletetarget", gameObject
 			));
 			GameObject.Find ("Down22").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
@@ -1070,7 +1070,7 @@ public class Decoration : MonoBehaviour
 	/// Completion of an item-panel up-scroll. Reopens the lock and, at world y 6 or above, disables
 	/// and dims Up22.
 	/// </summary>
-	void up2Btnfalse ()
+	void up2BDone ()
 	{
 		GameManager.Instance.upB = true;
 		// nam is looked up again here. The panel it names must still be active when this callback
@@ -1096,7 +1096,7 @@ public class Decoration : MonoBehaviour
 						"y", GameObject.Find (nam).transform.position.y - 1.0f,
 						"time", 0.5f,
 						"easetype", iTween.EaseType.easeOutElastic,
-						"oncomplete", "down2Btnfalse",
+						"oncomplete", "down2BDone",
 						"oncompletetarget", gameObject
 			));
 			GameObject.Find ("Up22").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
@@ -1110,7 +1110,7 @@ public class Decoration : MonoBehaviour
 	/// Completion of an item-panel down-scroll. Reopens the lock and, at world y 1 or below,
 	/// disables and dims Down22.
 	/// </summary>
-	void down2Btnfalse ()
+	void down2BDone ()
 	{
 		GameManager.Instance.upB = true;
 		if (GameObject.Find (nam).transform.position.y <= 1) {
@@ -1137,7 +1137,7 @@ public class Decoration : MonoBehaviour
 			// bear handler again.
 			Destroy (bear.GetComponent<tk2dButton> ());
 			Destroy (bear.GetComponent<BoxCollider> ());
-			// Shrinks to half size over 0.5 s after a 0.5 s delay. b1st receives num through
+			// Shrinks to half size over 0.5 s after a 0.5 s delay. bearDone receives num through
 			// oncompleteparams and fires 1 s after the tap.
 			iTween.ScaleTo (bear, iTween.Hash (
 					"x", 0.5f,
@@ -1145,7 +1145,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1210,7 +1210,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1266,7 +1266,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1322,7 +1322,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1378,7 +1378,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1434,7 +1434,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1490,7 +1490,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1546,7 +1546,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1602,7 +1602,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "b1st",
+					"oncomplete", "bearDone",
 					"oncompleteparams", num,
 					"oncompletetarget", gameObject
 			));
@@ -1652,7 +1652,7 @@ public class Decoration : MonoBehaviour
 	/// Completion for bears. Sets the source button Bear&lt;abs&gt;Btn to sprite bear&lt;abs&gt;
 	/// and starts the sparkle. The placed copy is left as it is.
 	/// </summary>
-	void b1st (int abs)
+	void bearDone (int abs)
 	{
 		if (abs == 1) {
 			GameObject.Find ("Bear1Btn").GetComponent<tk2dSprite> ().SetSprite (
@@ -1716,7 +1716,7 @@ public class Decoration : MonoBehaviour
 
 	/// <summary>
 	/// Candy handler. Same rules as bearB: cand 1 to 9, an unlimited number of copies, half size,
-	/// and a random spot over the scoops; c1st completes it.
+	/// and a random spot over the scoops; candyDone completes it.
 	/// </summary>
 	void candyB (int cand)
 	{
@@ -1733,7 +1733,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -1789,7 +1789,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -1845,7 +1845,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -1901,7 +1901,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -1957,7 +1957,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -2013,7 +2013,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -2069,7 +2069,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -2125,7 +2125,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -2181,7 +2181,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "c1st",
+					"oncomplete", "candyDone",
 					"oncompleteparams", cand,
 					"oncompletetarget", gameObject
 			));
@@ -2230,7 +2230,7 @@ public class Decoration : MonoBehaviour
 	/// Completion for candies. Sets Candy&lt;cn&gt;Btn to sprite candy&lt;cn&gt; and starts the
 	/// sparkle.
 	/// </summary>
-	void c1st (int cn)
+	void candyDone (int cn)
 	{
 		if (cn == 1) {
 			GameObject.Find ("Candy1Btn").GetComponent<tk2dSprite> ().SetSprite (
@@ -2282,7 +2282,7 @@ public class Decoration : MonoBehaviour
 
 	/// <summary>
 	/// Glasses handler. The copy is only a growing flourish; the MoveTo moves the single Glas
-	/// object, and g1st later gives Glas the chosen sprite. So there is one pair of glasses at a
+	/// object, and glassesDone later gives Glas the chosen sprite. So there is one pair of glasses at a
 	/// time, and picking another replaces it. Guarded by clr1 like the cones.
 	/// </summary>
 	void glasessB (int gls)
@@ -2302,7 +2302,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2346,7 +2346,7 @@ public class Decoration : MonoBehaviour
 						"easetype", iTween.EaseType.linear
 				));
 			}
-			// Locks cones, glasses and hats until g1st runs.
+			// Locks cones, glasses and hats until glassesDone runs.
 			clr1 = false;
 		}
 		if (gls == 2 && clr1) {
@@ -2362,7 +2362,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2419,7 +2419,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2476,7 +2476,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2533,7 +2533,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2590,7 +2590,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2647,7 +2647,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2704,7 +2704,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2761,7 +2761,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "g1st",
+					"oncomplete", "glassesDone",
 					"oncompleteparams", gls,
 					"oncompletetarget", gameObject
 			));
@@ -2812,7 +2812,7 @@ public class Decoration : MonoBehaviour
 	/// and destroys the flourish copy. Any other G leaves clr1 false, which keeps cones, glasses
 	/// and hats blocked.
 	/// </summary>
-	void g1st (int G)
+	void glassesDone (int G)
 	{
 		if (G == 1) {
 			clr1 = true;
@@ -2881,7 +2881,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Hat handler. Same pattern as glassesB, with the single Haat object and the callback h1st,
+	/// Hat handler. Same pattern as glassesB, with the single Haat object and the callback hatDone,
 	/// under the shared clr1 lock.
 	/// </summary>
 	void hatB (int ht)
@@ -2899,7 +2899,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -2944,7 +2944,7 @@ public class Decoration : MonoBehaviour
 						"easetype", iTween.EaseType.linear
 				));
 			}
-			// Locks cones, glasses and hats until h1st runs.
+			// Locks cones, glasses and hats until hatDone runs.
 			clr1 = false;
 		}
 		if (ht == 2 && clr1) {
@@ -2960,7 +2960,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3017,7 +3017,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3074,7 +3074,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3131,7 +3131,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3188,7 +3188,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3245,7 +3245,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3302,7 +3302,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3359,7 +3359,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "h1st",
+					"oncomplete", "hatDone",
 					"oncompleteparams", ht,
 					"oncompletetarget", gameObject
 			));
@@ -3406,10 +3406,10 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Completion for hats, mirroring g1st. For G 1 to 9 it reopens the lock, applies hat&lt;G&gt;
+	/// Completion for hats, mirroring glassesDone. For G 1 to 9 it reopens the lock, applies hat&lt;G&gt;
 	/// to Haat and removes the copy; other values leave the lock closed.
 	/// </summary>
-	void h1st (int G)
+	void hatDone (int G)
 	{
 		if (G == 1) {
 			clr1 = true;
@@ -3478,7 +3478,7 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sprinkle handler. Like bearB, but copies shrink to 0.7 instead of 0.5 and s1st completes
+	/// Sprinkle handler. Like bearB, but copies shrink to 0.7 instead of 0.5 and sprinkDone completes
 	/// them. Unguarded, so each tap adds another sprinkle.
 	/// </summary>
 	void sprinkB (int sp)
@@ -3496,7 +3496,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3552,7 +3552,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3608,7 +3608,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3664,7 +3664,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3720,7 +3720,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3776,7 +3776,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3832,7 +3832,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3888,7 +3888,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3944,7 +3944,7 @@ public class Decoration : MonoBehaviour
 					"time", 0.5f,
 					"delay", 0.5f,
 					"easetype", iTween.EaseType.linear,
-					"oncomplete", "s1st",
+					"oncomplete", "sprinkDone",
 					"oncompleteparams", sp,
 					"oncompletetarget", gameObject
 			));
@@ -3993,7 +3993,7 @@ public class Decoration : MonoBehaviour
 	/// Completion for sprinkles. Sets Sprink&lt;abs&gt;Btn to sprite sprinkle&lt;abs&gt; for abs 1
 	/// to 9 and starts the sparkle.
 	/// </summary>
-	void s1st (int abs)
+	void sprinkDone (int abs)
 	{
 		if (abs == 1) {
 			GameObject.Find ("Sprink1Btn").GetComponent<tk2dSprite> ().SetSprite (
@@ -4046,7 +4046,7 @@ public class Decoration : MonoBehaviour
 
 	/// <summary>
 	/// Last-stage Next handler, bound by Update through ActionUp. Hides Next, slides the second
-	/// dialog pair out and plays the final sound. The chain eatText → bS → et hangs off
+	/// dialog pair out and plays the final sound. The chain eatText → eatTextOut → eatStart hangs off
 	/// DialogBox22's tween.
 	/// </summary>
 	void next2nd ()
@@ -4077,7 +4077,7 @@ public class Decoration : MonoBehaviour
 
 
 	/// <summary>
-	/// Pops the eat prompt to full size after a 1 s delay; bS runs when it has settled.
+	/// Pops the eat prompt to full size after a 1 s delay; eatTextOut runs when it has settled.
 	/// </summary>
 	void eatText(){
 
@@ -4086,7 +4086,7 @@ public class Decoration : MonoBehaviour
 					"y", 1f,
 					"delay", 1f,
 					"easetype", iTween.EaseType.easeOutElastic,
-					"oncomplete", "bS",
+					"oncomplete", "eatTextOut",
 				"oncompletetarget", gameObject
 		));
 
@@ -4096,13 +4096,13 @@ public class Decoration : MonoBehaviour
 	/// Holds the prompt for 1 s, then shrinks it back to zero, so the prompt shows only briefly
 	/// before eating opens.
 	/// </summary>
-	void bS(){
+	void eatTextOut(){
 		iTween.ScaleTo (GameObject.Find ("Eat"), iTween.Hash (
 					"x", 0f,
 					"y", 0f,
 					"delay", 1f,
 					"easetype", iTween.EaseType.easeOutElastic,
-					"oncomplete", "et",
+					"oncomplete", "eatStart",
 				"oncompletetarget", gameObject
 		));
 
@@ -4112,7 +4112,7 @@ public class Decoration : MonoBehaviour
 	/// Opens the eat stage. Home, Replay and Rate slide to x 3.68 at y 2.18, 0.69 and -0.84 (about
 	/// 1.5 apart). Their 0.5, 0.6 and 0.7 s delays make them arrive one after another.
 	/// </summary>
-	void et(){
+	void eatStart(){
 
 		Debug.Log ("Yeeeeee");
 		iTween.MoveTo (GameObject.Find ("HomeBtn"), iTween.Hash (
@@ -4137,7 +4137,7 @@ public class Decoration : MonoBehaviour
 					"easetype", iTween.EaseType.easeOutElastic
 		));
 
-		// Eating is added to Bg here, so it exists only from the eat stage on. Calling et again
+		// Eating is added to Bg here, so it exists only from the eat stage on. Calling eatStart again
 		// would add a second one.
 		GameObject.Find ("Bg").AddComponent<Eating>();
 
@@ -4149,7 +4149,7 @@ public class Decoration : MonoBehaviour
 
 	/// <summary>
 	/// Called from outside this class with a bite position. Clones the AddMask template there at z
-	/// 0 and plays the bite sound. It does nothing before et has run, and every accepted call adds
+	/// 0 and plays the bite sound. It does nothing before eatStart has run, and every accepted call adds
 	/// one more clone.
 	/// </summary>
 	public void AddMask (float x, float y)
