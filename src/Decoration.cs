@@ -1649,52 +1649,52 @@ public class Decoration : MonoBehaviour
 
 
 	/// <summary>
-	/// Completion for bears. Sets the source button Bear&lt;abs&gt;Btn to sprite bear&lt;abs&gt;
+	/// Completion for bears. Sets the source button Bear&lt;num&gt;Btn to sprite bear&lt;num&gt;
 	/// and starts the sparkle. The placed copy is left as it is.
 	/// </summary>
-	void bearDone (int abs)
+	void bearDone (int num)
 	{
-		if (abs == 1) {
+		if (num == 1) {
 			GameObject.Find ("Bear1Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear1Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear1")
 			);
 		}
-		if (abs == 2) {
+		if (num == 2) {
 			GameObject.Find ("Bear2Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear2Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear2")
 			);
 		}
-		if (abs == 3) {
+		if (num == 3) {
 			GameObject.Find ("Bear3Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear3Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear3")
 			);
 		}
-		if (abs == 4) {
+		if (num == 4) {
 			GameObject.Find ("Bear4Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear4Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear4")
 			);
 		}
-		if (abs == 5) {
+		if (num == 5) {
 			GameObject.Find ("Bear5Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear5Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear5")
 			);
 		}
-		if (abs == 6) {
+		if (num == 6) {
 			GameObject.Find ("Bear6Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear6Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear6")
 			);
 		}
-		if (abs == 7) {
+		if (num == 7) {
 			GameObject.Find ("Bear7Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear7Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear7")
 			);
 		}
-		if (abs == 8) {
+		if (num == 8) {
 			GameObject.Find ("Bear8Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear8Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear8")
 			);
 		}
-		if (abs == 9) {
+		if (num == 9) {
 			GameObject.Find ("Bear9Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Bear9Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("bear9")
 			);
@@ -2808,69 +2808,69 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Completion for glasses. For G 1 to 9 it reopens the lock, applies glasses&lt;G&gt; to Glas
-	/// and destroys the flourish copy. Any other G leaves clr1 false, which keeps cones, glasses
+	/// Completion for glasses. For num 1 to 9 it reopens the lock, applies glasses&lt;num&gt; to Glas
+	/// and destroys the flourish copy. Any other num leaves clr1 false, which keeps cones, glasses
 	/// and hats blocked.
 	/// </summary>
-	void glassesDone (int G)
+	void glassesDone (int num)
 	{
-		if (G == 1) {
+		if (num == 1) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses1")
 			);
 			Destroy (glass);
 		}
-		if (G == 2) {
+		if (num == 2) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses2")
 			);
 			Destroy (glass);
 		}
-		if (G == 3) {
+		if (num == 3) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses3")
 			);
 			Destroy (glass);
 		}
-		if (G == 4) {
+		if (num == 4) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses4")
 			);
 			Destroy (glass);
 		}
-		if (G == 5) {
+		if (num == 5) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses5")
 			);
 			Destroy (glass);
 		}
-		if (G == 6) {
+		if (num == 6) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses6")
 			);
 			Destroy (glass);
 		}
-		if (G == 7) {
+		if (num == 7) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses7")
 			);
 			Destroy (glass);
 		}
-		if (G == 8) {
+		if (num == 8) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses8")
 			);
 			Destroy (glass);
 		}
-		if (G == 9) {
+		if (num == 9) {
 			clr1 = true;
 			GameObject.Find ("Glas").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Glas").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("glasses9")
@@ -3406,68 +3406,68 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Completion for hats, mirroring glassesDone. For G 1 to 9 it reopens the lock, applies hat&lt;G&gt;
+	/// Completion for hats, mirroring glassesDone. For num 1 to 9 it reopens the lock, applies hat&lt;num&gt;
 	/// to Haat and removes the copy; other values leave the lock closed.
 	/// </summary>
-	void hatDone (int G)
+	void hatDone (int num)
 	{
-		if (G == 1) {
+		if (num == 1) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat1")
 			);
 			Destroy (H);
 		}
-		if (G == 2) {
+		if (num == 2) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat2")
 			);
 			Destroy (H);
 		}
-		if (G == 3) {
+		if (num == 3) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat3")
 			);
 			Destroy (H);
 		}
-		if (G == 4) {
+		if (num == 4) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat4")
 			);
 			Destroy (H);
 		}
-		if (G == 5) {
+		if (num == 5) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat5")
 			);
 			Destroy (H);
 		}
-		if (G == 6) {
+		if (num == 6) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat6")
 			);
 			Destroy (H);
 		}
-		if (G == 7) {
+		if (num == 7) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat7")
 			);
 			Destroy (H);
 		}
-		if (G == 8) {
+		if (num == 8) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat8")
 			);
 			Destroy (H);
 		}
-		if (G == 9) {
+		if (num == 9) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat9")
@@ -3990,52 +3990,52 @@ public class Decoration : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Completion for sprinkles. Sets Sprink&lt;abs&gt;Btn to sprite sprinkle&lt;abs&gt; for abs 1
+	/// Completion for sprinkles. Sets Sprink&lt;num&gt;Btn to sprite sprinkle&lt;num&gt; for num 1
 	/// to 9 and starts the sparkle.
 	/// </summary>
-	void sprinkDone (int abs)
+	void sprinkDone (int num)
 	{
-		if (abs == 1) {
+		if (num == 1) {
 			GameObject.Find ("Sprink1Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink1Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle1")
 			);
 		}
-		if (abs == 2) {
+		if (num == 2) {
 			GameObject.Find ("Sprink2Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink2Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle2")
 			);
 		}
-		if (abs == 3) {
+		if (num == 3) {
 			GameObject.Find ("Sprink3Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink3Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle3")
 			);
 		}
-		if (abs == 4) {
+		if (num == 4) {
 			GameObject.Find ("Sprink4Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink4Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle4")
 			);
 		}
-		if (abs == 5) {
+		if (num == 5) {
 			GameObject.Find ("Sprink5Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink5Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle5")
 			);
 		}
-		if (abs == 6) {
+		if (num == 6) {
 			GameObject.Find ("Sprink6Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink6Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle6")
 			);
 		}
-		if (abs == 7) {
+		if (num == 7) {
 			GameObject.Find ("Sprink7Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink7Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle7")
 			);
 		}
-		if (abs == 8) {
+		if (num == 8) {
 			GameObject.Find ("Sprink8Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink8Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle8")
 			);
 		}
-		if (abs == 9) {
+		if (num == 9) {
 			GameObject.Find ("Sprink9Btn").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Sprink9Btn").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("sprinkle9")
 			);
