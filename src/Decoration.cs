@@ -11,11 +11,11 @@ using System;
 public class Decoration : MonoBehaviour
 {
 	/// <summary>
-	/// cone1, glass and H each hold the one copy that is flying in while clr1 is false, so the
+	/// cone, glass and hat each hold the one copy that is flying in while clr1 is false, so the
 	/// completion callback can destroy it. bear, candy and sprin hold only the latest copy and are
 	/// never destroyed, because those copies stay on the dessert.
 	/// </summary>
-	GameObject cone1, bear, candy, glass, H, sprin;
+	GameObject cone, bear, candy, glass, hat, sprin;
 	/// <summary>
 	/// One busy lock shared by cones, glasses and hats. It goes false when one of their fly-in
 	/// copies starts and true again in that copy's completion callback. Because all three share it,
@@ -515,15 +515,15 @@ public class Decoration : MonoBehaviour
 		Debug.Log ("1");
 		if (clr1) {	
 			// The copy takes the button's x and y at z 0 with no rotation.
-			cone1 = Instantiate (GameObject.Find ("Cone1Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone1Btn"), new Vector3 (
 				            GameObject.Find ("Cone1Btn").transform.position.x,
 				            GameObject.Find ("Cone1Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
 			// Parented to Decoration, so the islocal MoveTo below works in Decoration's local
 			// space.
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
 			// The completion callback sits on the scale tween. That tween ends after its 0.5 s
 			// delay plus 0.5 s run, so cone1Done fires 1 s after the tap.
-			iTween.ScaleTo (cone1, iTween.Hash (
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -532,7 +532,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone1Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -545,8 +545,8 @@ public class Decoration : MonoBehaviour
 
 
 	/// <summary>
-	/// Reopens the lock, shows the chosen cone on Cone and removes the flying copy held in cone1.
-	/// Setting cone1's target before clearing it here relies on only one copy existing at a time.
+	/// Reopens the lock, shows the chosen cone on Cone and removes the flying copy held in cone.
+	/// Setting cone's target before clearing it here relies on only one copy existing at a time.
 	/// </summary>
 	void cone1Done ()
 	{
@@ -557,7 +557,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone1")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -567,11 +567,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone2Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone2Btn"), new Vector3 (
 				            GameObject.Find ("Cone2Btn").transform.position.x,
 				            GameObject.Find ("Cone2Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -580,7 +580,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone2Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -596,7 +596,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone8")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -606,11 +606,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone3Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone3Btn"), new Vector3 (
 				            GameObject.Find ("Cone3Btn").transform.position.x,
 				            GameObject.Find ("Cone3Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -619,7 +619,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone3Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -635,7 +635,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone2")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -645,11 +645,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone4Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone4Btn"), new Vector3 (
 				            GameObject.Find ("Cone4Btn").transform.position.x,
 				            GameObject.Find ("Cone4Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -658,7 +658,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone4Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -674,7 +674,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone5")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -684,11 +684,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone5Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone5Btn"), new Vector3 (
 				            GameObject.Find ("Cone5Btn").transform.position.x,
 				            GameObject.Find ("Cone5Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -697,7 +697,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone5Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -713,7 +713,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone9")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -723,11 +723,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone6Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone6Btn"), new Vector3 (
 				            GameObject.Find ("Cone6Btn").transform.position.x,
 				            GameObject.Find ("Cone6Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -736,7 +736,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone6Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -752,7 +752,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone6")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -762,11 +762,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone7Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone7Btn"), new Vector3 (
 				            GameObject.Find ("Cone7Btn").transform.position.x,
 				            GameObject.Find ("Cone7Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -775,7 +775,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone7Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -791,7 +791,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone7")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -801,11 +801,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone8Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone8Btn"), new Vector3 (
 				            GameObject.Find ("Cone8Btn").transform.position.x,
 				            GameObject.Find ("Cone8Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -814,7 +814,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone8Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -830,7 +830,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone3")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -840,11 +840,11 @@ public class Decoration : MonoBehaviour
 	{
 		GameManager.Instance.ice_cone = true;
 		if (clr1) {
-			cone1 = Instantiate (GameObject.Find ("Cone9Btn"), new Vector3 (
+			cone = Instantiate (GameObject.Find ("Cone9Btn"), new Vector3 (
 				            GameObject.Find ("Cone9Btn").transform.position.x,
 				            GameObject.Find ("Cone9Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			cone1.transform.parent = GameObject.Find ("Decoration").transform;
-			iTween.ScaleTo (cone1, iTween.Hash (
+			cone.transform.parent = GameObject.Find ("Decoration").transform;
+			iTween.ScaleTo (cone, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -853,7 +853,7 @@ public class Decoration : MonoBehaviour
 					"oncomplete", "cone9Done",
 				"oncompletetarget", gameObject
 			));
-			iTween.MoveTo (cone1, iTween.Hash (
+			iTween.MoveTo (cone, iTween.Hash (
 					"x", GameObject.Find ("Cone").transform.position.x,
 					"y", GameObject.Find ("Cone").transform.position.y,
 					"islocal", true,
@@ -869,7 +869,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Cone").GetComponent<tk2dSprite> ().SetSprite (
 			GameObject.Find ("Cone").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cone4")
 		);
-		Destroy (cone1);
+		Destroy (cone);
 	}
 
 	/// <summary>
@@ -2887,13 +2887,13 @@ public class Decoration : MonoBehaviour
 	void hatB (int ht)
 	{
 		if (ht == 1 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat1Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat1Btn"), new Vector3 (
 				        GameObject.Find ("Hat1Btn").transform.position.x,
 				        GameObject.Find ("Hat1Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -2948,13 +2948,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 2 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat2Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat2Btn"), new Vector3 (
 				        GameObject.Find ("Hat2Btn").transform.position.x,
 				        GameObject.Find ("Hat2Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3005,13 +3005,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 3 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat3Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat3Btn"), new Vector3 (
 				        GameObject.Find ("Hat3Btn").transform.position.x,
 				        GameObject.Find ("Hat3Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3062,13 +3062,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 4 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat4Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat4Btn"), new Vector3 (
 				        GameObject.Find ("Hat4Btn").transform.position.x,
 				        GameObject.Find ("Hat4Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3119,13 +3119,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 5 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat5Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat5Btn"), new Vector3 (
 				        GameObject.Find ("Hat5Btn").transform.position.x,
 				        GameObject.Find ("Hat5Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3176,13 +3176,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 6 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat6Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat6Btn"), new Vector3 (
 				        GameObject.Find ("Hat6Btn").transform.position.x,
 				        GameObject.Find ("Hat6Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3233,13 +3233,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 7 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat7Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat7Btn"), new Vector3 (
 				        GameObject.Find ("Hat7Btn").transform.position.x,
 				        GameObject.Find ("Hat7Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3290,13 +3290,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 8 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat8Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat8Btn"), new Vector3 (
 				        GameObject.Find ("Hat8Btn").transform.position.x,
 				        GameObject.Find ("Hat8Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3347,13 +3347,13 @@ public class Decoration : MonoBehaviour
 			clr1 = false;
 		}
 		if (ht == 9 && clr1) {
-			H = Instantiate (GameObject.Find ("Hat9Btn"), new Vector3 (
+			hat = Instantiate (GameObject.Find ("Hat9Btn"), new Vector3 (
 				        GameObject.Find ("Hat9Btn").transform.position.x,
 				        GameObject.Find ("Hat9Btn").transform.position.y, 0.0f), Quaternion.identity) as GameObject;
-			H.transform.parent = GameObject.Find ("Decoration").transform;
-			Destroy (H.GetComponent<tk2dButton> ());
-			Destroy (H.GetComponent<BoxCollider> ());
-			iTween.ScaleTo (H, iTween.Hash (
+			hat.transform.parent = GameObject.Find ("Decoration").transform;
+			Destroy (hat.GetComponent<tk2dButton> ());
+			Destroy (hat.GetComponent<BoxCollider> ());
+			iTween.ScaleTo (hat, iTween.Hash (
 					"x", 1f,
 					"y", 1f,
 					"time", 0.5f,
@@ -3416,63 +3416,63 @@ public class Decoration : MonoBehaviour
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat1")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 2) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat2")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 3) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat3")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 4) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat4")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 5) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat5")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 6) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat6")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 7) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat7")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 8) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat8")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		if (num == 9) {
 			clr1 = true;
 			GameObject.Find ("Haat").GetComponent<tk2dSprite> ().SetSprite (
 				GameObject.Find ("Haat").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("hat9")
 			);
-			Destroy (H);
+			Destroy (hat);
 		}
 		StartCoroutine (B_task ());
 	}
