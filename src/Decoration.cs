@@ -80,7 +80,7 @@ public class Decoration : MonoBehaviour
 		clr1 = true;
 		// Open means no panel scroll is running. The up and down handlers close it for the length
 		// of a scroll.
-		GameManager.Instance.upB = true;
+		GameManager.Instance.b_IsScrollFree = true;
 		// Zero, so the first scoop tap increments to slot 1 and uses Cream1.
 		GameManager.Instance.iceCream_Select = 0;
 		GameManager.Instance.ice_cone = false;
@@ -427,9 +427,9 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void upB ()
 	{
-		// upB is the single scroll lock shared by this pair and the Up22/Down22 pair. Closing it
-		// here blocks every scroll until upBDone reopens it.
-		if (GameManager.Instance.upB) {
+		// b_IsScrollFree is the single scroll lock shared by this pair and the Up22/Down22 pair.
+		// Closing it here blocks every scroll until upBDone reopens it.
+		if (GameManager.Instance.b_IsScrollFree) {
 			iTween.MoveTo (GameObject.Find ("Con"), iTween.Hash (
 						"y", GameObject.Find ("Con").transform.position.y + 1.0f,
 						"time", 0.5f,
@@ -441,7 +441,7 @@ public class Decoration : MonoBehaviour
 			// when the move ends.
 			GameObject.Find ("Down").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 			GameObject.Find ("Down").GetComponent<tk2dButton> ().enabled = true;
-			GameManager.Instance.upB = false;
+			GameManager.Instance.b_IsScrollFree = false;
 		}
 	}
 
@@ -452,7 +452,7 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void upBDone ()
 	{
-		GameManager.Instance.upB = true;
+		GameManager.Instance.b_IsScrollFree = true;
 		// The top limit is world y 6 for Con. For example, landing at 6.0 greys Up out; landing at
 		// 5.0 leaves it active.
 		if (GameObject.Find ("Con").transform.position.y >= 6) {
@@ -471,7 +471,7 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void downB ()
 	{
-		if (GameManager.Instance.upB) {
+		if (GameManager.Instance.b_IsScrollFree) {
 			iTween.MoveTo (GameObject.Find ("Con"), iTween.Hash (
 						"y", GameObject.Find ("Con").transform.position.y - 1.0f,
 						"time", 0.5f,
@@ -481,7 +481,7 @@ public class Decoration : MonoBehaviour
 			));
 			GameObject.Find ("Up").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 			GameObject.Find ("Up").GetComponent<tk2dButton> ().enabled = true;
-			GameManager.Instance.upB = false;
+			GameManager.Instance.b_IsScrollFree = false;
 		}
 	}
 
@@ -492,7 +492,7 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void downBDone ()
 	{
-		GameManager.Instance.upB = true;
+		GameManager.Instance.b_IsScrollFree = true;
 		// The bottom limit is world y 1. For example, from 2 one Down tap lands on 1 and greys
 		// Down out.
 		if (GameObject.Find ("Con").transform.position.y <= 1) {
@@ -1050,8 +1050,8 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void up2B ()
 	{
-		// Shares upB with the Con scroll, so neither can move while the other is moving.
-		if (GameManager.Instance.upB) {
+		// Shares b_IsScrollFree with the Con scroll, so neither can move while the other is moving.
+		if (GameManager.Instance.b_IsScrollFree) {
 			iTween.MoveTo (GameObject.Find (nam), iTween.Hash (
 						"y", GameObject.Find (nam).transform.position.y + 1.0f,
 						"time", 0.5f,
@@ -1061,7 +1061,7 @@ public class Decoration : MonoBehaviour
 			));
 			GameObject.Find ("Down22").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 			GameObject.Find ("Down22").GetComponent<tk2dButton> ().enabled = true;
-			GameManager.Instance.upB = false;
+			GameManager.Instance.b_IsScrollFree = false;
 		}
 	}
 
@@ -1072,7 +1072,7 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void up2BDone ()
 	{
-		GameManager.Instance.upB = true;
+		GameManager.Instance.b_IsScrollFree = true;
 		// nam is looked up again here. The panel it names must still be active when this callback
 		// runs.
 		if (GameObject.Find (nam).transform.position.y >= 6) {
@@ -1091,7 +1091,7 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void down2B ()
 	{
-		if (GameManager.Instance.upB) {
+		if (GameManager.Instance.b_IsScrollFree) {
 			iTween.MoveTo (GameObject.Find (nam), iTween.Hash (
 						"y", GameObject.Find (nam).transform.position.y - 1.0f,
 						"time", 0.5f,
@@ -1101,7 +1101,7 @@ public class Decoration : MonoBehaviour
 			));
 			GameObject.Find ("Up22").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 			GameObject.Find ("Up22").GetComponent<tk2dButton> ().enabled = true;
-			GameManager.Instance.upB = false;
+			GameManager.Instance.b_IsScrollFree = false;
 		}
 	}
 
@@ -1112,7 +1112,7 @@ public class Decoration : MonoBehaviour
 	/// </summary>
 	void down2BDone ()
 	{
-		GameManager.Instance.upB = true;
+		GameManager.Instance.b_IsScrollFree = true;
 		if (GameObject.Find (nam).transform.position.y <= 1) {
 			Debug.Log ("BackBtn");
 			GameObject.Find ("Down22").GetComponent<tk2dButton> ().enabled = false;

@@ -21,7 +21,7 @@ public class GameManager
 	public bool b_IsDoughDone=false;
 	public bool b_IsCoverDone=false;
 	public bool b_EnableShopBtns=true;
-	public bool upB = false;
+	public bool b_IsScrollFree = false;
 	
 	public int i_Selection=2;
 	/// <summary>
