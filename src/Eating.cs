@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Added to Bg by Decoration.et for the eat stage: each press takes a bite at the pressed point.
+/// Added to Bg by Decoration.eatStart for the eat stage: each press takes a bite at the pressed point.
 /// </summary>
 [RequireComponent(typeof(BoxCollider))]
 public class Eating : MonoBehaviour
