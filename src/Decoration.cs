@@ -211,7 +211,7 @@ public class Decoration : MonoBehaviour
 	{
 		iTween.ScaleTo (GameObject.Find ("Cream" + GameManager.Instance.iceCream_Select), iTween.Hash (
 			"x", 1.1f,
-			"y", (0.8159615f),
+			"y", 0.8159615f,
 			"time", 0.05f,
 			"easetype", iTween.EaseType.linear,
 			"oncomplete", "creamSettle",
@@ -910,21 +910,21 @@ public class Decoration : MonoBehaviour
 		// left.
 		iTween.MoveTo (GameObject.Find ("DialogBox1"), iTween.Hash (
 					"x", -6.55f,
-					"y", (0.5275519f),
+					"y", 0.5275519f,
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
 		));
 		iTween.MoveTo (GameObject.Find ("DialogBox11"), iTween.Hash (
 					"x", 7.21f,
-					"y", (0.5275519f),
+					"y", 0.5275519f,
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
 		));
 		iTween.MoveTo (GameObject.Find ("DialogBox2"), iTween.Hash (
 					"x", -3.543615f,
-					"y", (0.5275519f),
+					"y", 0.5275519f,
 					"time", 0.5f,
 					"islocal", true,
 					"delay", 1f,
@@ -4055,7 +4055,7 @@ public class Decoration : MonoBehaviour
 		GameObject.Find ("Next").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 		iTween.MoveTo (GameObject.Find ("DialogBox2"), iTween.Hash (
 					"x", -6.55f,
-					"y", (0.5275519f),
+					"y", 0.5275519f,
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear
@@ -4063,7 +4063,7 @@ public class Decoration : MonoBehaviour
 		// Only this tween carries the callback, so eatText runs once, after DialogBox22 has gone.
 		iTween.MoveTo (GameObject.Find ("DialogBox22"), iTween.Hash (
 					"x", 7.21f,
-					"y", (0.5275519f),
+					"y", 0.5275519f,
 					"time", 0.5f,
 					"islocal", true,
 					"easetype", iTween.EaseType.linear,
